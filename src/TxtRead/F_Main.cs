@@ -20,6 +20,7 @@ namespace TxtRead
         /// Worker threads update controls only through this helper, never directly.
         /// </summary>
         ThreadSetForms SetForm;//设置窗体线程安全
+        Thread _OpenTxt;//读取txt的线程
         #endregion
 
         #region 核心操作
@@ -62,7 +63,7 @@ namespace TxtRead
                 // as true.
                 TxtIo.IoState = true;
                 //实例化线程打开文件
-                Thread _OpenTxt = new Thread(new ThreadStart(OpenTxt));
+                _OpenTxt = new Thread(new ThreadStart(OpenTxt));
                 _OpenTxt.Start();
               
             }
@@ -83,7 +84,7 @@ namespace TxtRead
             try
             {
                 // Opening by button is blocked while loading. The list double-click path instead
-                // clears the flag and starts a new thread.
+                // clears the flag, waits for this thread to end, and starts a new thread.
                 SetForm.SetControlEnable(false, g_OpenBook);
                 //打开文件
                 StreamReader _Reader = new StreamReader(g_OpenFile.FileName, TxtIo.FileEncodeing);
@@ -139,8 +140,8 @@ namespace TxtRead
             finally
             {
                 SetForm.SetControlEnable(true, g_OpenBook);
-                // Clearing the flag here turns the stop button into a no-op and lets a
-                // double-click start a new load without waiting.
+                // Clearing the flag here turns the stop button into a no-op. A double-click
+                // starts a new load only after this thread has ended.
                 TxtIo.IoState = false;
             }
         }
@@ -271,10 +272,10 @@ namespace TxtRead
                 if (TxtIo.IoState == true)
                 {
                     TxtIo.IoState = false;
-                    // This gives the running load thread time to see the cleared flag before
-                    // another load thread starts on the same text box.
-                    Thread.Sleep(700);
                 }
+                // Waits until the running load thread has ended, pumping the messages its Invoke
+                // calls need, before another load thread starts on the same text box.
+                while (_OpenTxt != null && !_OpenTxt.Join(10)) Application.DoEvents();
                 // Column 1 holds the full path. With nothing selected, indexing throws, and the
                 // catch below shows the error.
                 g_OpenFile.FileName = g_BookList.SelectedItems[0].SubItems[1].Text;

@@ -164,6 +164,29 @@ namespace TxtRead.Tests
         }
 
         [Fact]
+        public void BookListDoubleClick_DuringALoad_ShowsTheChosenBookInFull()
+        {
+            string text = Lines("短篇", 3000);
+            f = Ui.Start();
+            ListView list = Get<ListView>("g_BookList");
+            TextBox txt = Get<TextBox>("g_Txt");
+            list.Items.Add(new ListViewItem(new[] { "long.txt", Book("long.txt", Lines("长篇", 40000), Gb2312) }));
+            list.Items.Add(new ListViewItem(new[] { "short.txt", Book("short.txt", text, Gb2312) }));
+
+            list.Items[0].Selected = true;
+            Ui.Call(f, "g_BookList_DoubleClick");
+            Ui.Pump(() => txt.Text.Length > 0);
+            list.Items[0].Selected = false;
+            list.Items[1].Selected = true;
+            Ui.Call(f, "g_BookList_DoubleClick");
+            Loaded();
+            Ui.Wait(2000);
+
+            Assert.Equal(text, txt.Text);
+            Assert.Equal("文件加载完成！", Ui.Status(f, "g_StatuText"));
+        }
+
+        [Fact]
         public void Split_WritesPartsIntoAFolderNamedAfterTheBook()
         {
             string path = Book("book.txt", Lines("abcdefgh", 5), Gb2312);
