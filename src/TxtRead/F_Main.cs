@@ -269,10 +269,7 @@ namespace TxtRead
         {
             try
             {
-                if (TxtIo.IoState == true)
-                {
-                    TxtIo.IoState = false;
-                }
+                TxtIo.IoState = false;
                 // Waits until the running load thread has ended, pumping the messages its Invoke
                 // calls need, before another load thread starts on the same text box.
                 while (_OpenTxt != null && !_OpenTxt.Join(10)) Application.DoEvents();
