@@ -95,10 +95,12 @@ namespace TxtRead.Tests
             string path = Book("long.txt", Lines("line", 40000), Gb2312);
             f = Ui.Start();
             TextBox txt = Get<TextBox>("g_Txt");
-            Get<OpenFileDialog>("g_OpenFile").FileName = path;
 
-            typeof(F_Main).GetMethod("RunOpenTxtThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
-            Ui.Pump(() => txt.Text.Length > 0);
+            using (Ui.Answer(captions, Ui.Choose(path)))
+            {
+                Get<Button>("g_OpenBook").PerformClick();
+                Ui.Pump(() => txt.Text.Length > 0);
+            }
             Get<Button>("g_Stop").PerformClick();
             Loaded();
 
