@@ -35,6 +35,11 @@ namespace TxtRead.Tests
         public static F_Main Start()
         {
             var f = new F_Main();
+            foreach (string dialog in new[] { "g_OpenFile", "g_SelFile", "g_OpenSplitFile" })
+            {
+                // Mono's dialogs open in the folder remembered in ~/.mono/mwf_config, which may be gone.
+                Get<OpenFileDialog>(f, dialog).InitialDirectory = Path.GetTempPath();
+            }
             f.Show();
             Application.DoEvents();
             return f;
