@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
@@ -18,17 +20,19 @@ namespace GalviZa {
 
         public bool WriteAppFormatFile(string FileName, object FileObj)
         {
-            Stream myStream = null;
+            MemoryStream myStream = null;
             try
             {
                 IFormatter fmt = new BinaryFormatter();
-               myStream = new FileStream(Application.StartupPath + "\\" + FileName, FileMode.Create, FileAccess.Write, FileShare.None);
+               // 先存入内存，序列化成功后才覆盖原文件
+               myStream = new MemoryStream();
                     // 存储示例
                 if (FileObj == null)
                 {
                     return false;
                 }
                 fmt.Serialize(myStream, FileObj);
+                File.WriteAllBytes(Application.StartupPath + "\\" + FileName, myStream.ToArray());
                 return true;
 
             }
@@ -59,6 +63,7 @@ namespace GalviZa {
             {
                 FileName = Application.StartupPath + "\\" + FileName;
                 IFormatter fmt = new BinaryFormatter();
+                fmt.Binder = new SetFileTypes();
 
                  if (!File.Exists(FileName))
                 {
@@ -91,7 +96,8 @@ namespace GalviZa {
         public bool WriteFormatFile(string FilePath, object FileObj)
         {
             IFormatter fmt = new BinaryFormatter();
-            Stream myStream = new FileStream(FilePath, FileMode.Create, FileAccess.Write, FileShare.None);    // 存储示例
+            // 先存入内存，序列化成功后才覆盖原文件
+            MemoryStream myStream = new MemoryStream();    // 存储示例
             try
             {
                 if (FileObj == null)
@@ -99,6 +105,7 @@ namespace GalviZa {
                     return false;
                 }
                 fmt.Serialize(myStream, FileObj);
+                File.WriteAllBytes(FilePath, myStream.ToArray());
                 return true;
             }
             finally
@@ -120,6 +127,7 @@ namespace GalviZa {
         public object ReadFormatFile(string FilePath)
         {
                 IFormatter fmt = new BinaryFormatter();
+                fmt.Binder = new SetFileTypes();
 
         
                  if (!File.Exists(FilePath))
@@ -139,6 +147,30 @@ namespace GalviZa {
                         myStream.Close();
                         myStream.Dispose();
                     }
+        }
+
+        /// <summary>
+        /// 只读出设置文件里的类型，其他类型一律拒绝
+        /// </summary>
+        class SetFileTypes : SerializationBinder {
+            static readonly string[] Names = {
+                "TxtRead.CustomSetType, TxtRead",
+                "System.Drawing.Color, System.Drawing",
+                "System.Drawing.Font, System.Drawing",
+                "System.Drawing.FontStyle, System.Drawing",
+                "System.Drawing.GraphicsUnit, System.Drawing",
+                "System.Windows.Forms.ListViewItem, System.Windows.Forms",
+                "System.Windows.Forms.ListViewItem+ListViewSubItem, System.Windows.Forms",
+                "System.Windows.Forms.ListViewItem+ListViewSubItem+SubItemStyle, System.Windows.Forms" };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (Array.IndexOf(Names, typeName + ", " + new AssemblyName(assemblyName).Name) < 0)
+                {
+                    throw new SerializationException("不能读出的类型：" + typeName);
+                }
+                return null;
+            }
         }
 
     }

@@ -1,4 +1,6 @@
+using System.Collections;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using GalviZa;
@@ -18,14 +20,36 @@ namespace TxtRead.Tests
             try
             {
                 Assert.True(io.WriteFormatFile(path, new[] { "a.txt", "第一本" }));
-                Assert.Equal(new[] { "a.txt", "第一本" }, io.ReadFormatFile(path));
                 Assert.False(io.WriteFormatFile(path, null));
+                Assert.Throws<SerializationException>(() => io.WriteFormatFile(path, new TextBox()));
+                Assert.Equal(new[] { "a.txt", "第一本" }, io.ReadFormatFile(path));
             }
             finally
             {
                 File.Delete(path);
             }
             Assert.Null(io.ReadFormatFile(path));
+        }
+
+        [Fact]
+        public void AppFormatFile_KeepsTheOldFileWhenAWriteFails_AndReadsNoOtherTypes()
+        {
+            var io = new FormatFileIo();
+            string name = Path.GetRandomFileName();
+            try
+            {
+                Assert.True(io.WriteAppFormatFile(name, new[] { "a.txt" }));
+                Assert.False(io.WriteAppFormatFile(name, null));
+                Assert.False(io.WriteAppFormatFile(name, new TextBox()));
+                Assert.Equal(new[] { "a.txt" }, io.ReadAppFormatFile(name));
+
+                Assert.True(io.WriteAppFormatFile(name, new ArrayList { "a.txt" }));
+                Assert.Null(io.ReadAppFormatFile(name));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(Application.StartupPath, name));
+            }
         }
 
         [Fact]
