@@ -81,13 +81,14 @@ namespace TxtRead
         /// </summary>
         private void OpenTxt()
         {
+            StreamReader _Reader = null;
             try
             {
                 // Opening by button is blocked while loading. The list double-click path instead
                 // clears the flag, waits for this thread to end, and starts a new thread.
                 SetForm.SetControlEnable(false, g_OpenBook);
                 //打开文件
-                StreamReader _Reader = new StreamReader(g_OpenFile.FileName, TxtIo.FileEncodeing);
+                _Reader = new StreamReader(g_OpenFile.FileName, TxtIo.FileEncodeing);
                 //实例化字符串构建器
                 StringBuilder _sb = new StringBuilder(50000);
                 int _num = 0;
@@ -139,6 +140,11 @@ namespace TxtRead
             }
             finally
             {
+                //出错时也关闭文件
+                if (_Reader != null)
+                {
+                    _Reader.Close();
+                }
                 SetForm.SetControlEnable(true, g_OpenBook);
                 // Clearing the flag here turns the stop button into a no-op. A double-click
                 // starts a new load only after this thread has ended.
@@ -418,6 +424,8 @@ namespace TxtRead
         /// </summary>
         private void SplitTxt()
         {
+            StreamReader _readtxt = null;
+            StreamWriter _WriteTxt = null;
             try
             {
                 //设置控件状态
@@ -450,9 +458,9 @@ namespace TxtRead
                 Directory.CreateDirectory(_SplitSavePath);
                
                 //创建打开文件类
-                StreamReader _readtxt = new StreamReader(g_OpenSplitFile.FileName,TxtIo.FileEncodeing);
+                _readtxt = new StreamReader(g_OpenSplitFile.FileName,TxtIo.FileEncodeing);
                 //创建存储分隔的文件类
-                StreamWriter _WriteTxt = new StreamWriter( _SplitSavePath + "\\1_" + _FileName,false, TxtIo.FileEncodeing);
+                _WriteTxt = new StreamWriter( _SplitSavePath + "\\1_" + _FileName,false, TxtIo.FileEncodeing);
 
                 //创建字符串生成器
                 StringBuilder _sb = new StringBuilder(_MaxStrNum+1000);
@@ -528,6 +536,19 @@ namespace TxtRead
             }
             finally
             {
+                //出错时也关闭文件，写不进的剩余内容不再提示
+                if (_readtxt != null)
+                {
+                    _readtxt.Close();
+                }
+                try
+                {
+                    if (_WriteTxt != null)
+                    {
+                        _WriteTxt.Close();
+                    }
+                }
+                catch { }
                 //恢复控件状态
                 SetForm.SetControlEnable(true, g_Split);
                 SetForm.SetControlEnable(true, g_SaveFolder);
