@@ -79,9 +79,9 @@ namespace ThreadDelegate
 
         private delegate void SetProgressBarMinMaxCallback(int _Min, int _Max, System.Windows.Forms.ProgressBar e);
 
-        private delegate void SetSetToolProgressBarCurrentCallback(int _CurrentValue, System.Windows.Forms.ToolStripProgressBar e);
+        private delegate void SetToolStripProgressBarCurrentCallback(int _CurrentValue, System.Windows.Forms.ToolStripProgressBar e);
 
-        private delegate void SetSetToolProgressBarMinMaxCallback(int _Min, int _Max, System.Windows.Forms.ToolStripProgressBar e);
+        private delegate void SetToolStripProgressBarMinMaxCallback(int _Min, int _Max, System.Windows.Forms.ToolStripProgressBar e);
 
         private delegate void SetTextBoxSelectAllCallback(System.Windows.Forms.TextBox e);
 
@@ -104,7 +104,7 @@ namespace ThreadDelegate
                 SetOrGetListBoxItemValueCallback d = new SetOrGetListBoxItemValueCallback(SetOrGetListBoxItemValue);
                 // Unlike most methods here, this one has no try around the marshalling, so an
                 // exception from Invoke or from a bad Index on the get path reaches the caller.
-                return (object)ActiveForm.Invoke(d, new object[] { Set, Index, Value, e });
+                return ActiveForm.Invoke(d, new object[] { Set, Index, Value, e });
             }
             else
             {
@@ -815,7 +815,7 @@ namespace ThreadDelegate
                 // ToolStripProgressBar is a ToolStripItem and has none.
                 if (e.ProgressBar.InvokeRequired)
                 {
-                    SetSetToolProgressBarMinMaxCallback d = new SetSetToolProgressBarMinMaxCallback(SetToolStripProgressBarMinMax);
+                    SetToolStripProgressBarMinMaxCallback d = new SetToolStripProgressBarMinMaxCallback(SetToolStripProgressBarMinMax);
                     ActiveForm.Invoke(d, new object[] { _Min, _Max, e });
                 }
                 else
@@ -835,7 +835,7 @@ namespace ThreadDelegate
             {
                 if (e.ProgressBar.InvokeRequired)
                 {
-                    SetSetToolProgressBarCurrentCallback d = new SetSetToolProgressBarCurrentCallback(SetToolStripProgressBarCurrent);
+                    SetToolStripProgressBarCurrentCallback d = new SetToolStripProgressBarCurrentCallback(SetToolStripProgressBarCurrent);
                     ActiveForm.Invoke(d, new object[] { _CurrentValue, e });
                 }
                 else
