@@ -58,7 +58,6 @@ namespace GalviZa {
         public object ReadAppFormatFile(string FileName)
         {
             Stream myStream = null;
-            object MyObj = null;
             try
             {
                 FileName = Application.StartupPath + "\\" + FileName;
@@ -72,8 +71,7 @@ namespace GalviZa {
                 myStream = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                     //读出示例
                 
-                MyObj = fmt.Deserialize(myStream);
-                return MyObj;
+                return fmt.Deserialize(myStream);
             }
             catch { return null; }
             finally { 
@@ -139,8 +137,7 @@ namespace GalviZa {
                     try
                     {
                         //读出示例
-                        object myObj = fmt.Deserialize(myStream);
-                        return myObj;
+                        return fmt.Deserialize(myStream);
                     }
                     finally
                     {
